@@ -46,9 +46,10 @@ namespace Alrelor
         /// </summary>
         private void SetupConnection_Activated(object sender, EventArgs e)
         {
-            // Keeps the text box from taking focus on activation, since its Enter handler would
-            // clear the current link from view.
-            ActiveControl = null;
+            // Moves focus off the text box on activation, since its Enter handler has cleared
+            // the current link from view: its Leave handler shows the link again. Mono ignores
+            // a null ActiveControl, so the focus goes to the panel that holds the controls.
+            ActiveControl = TableLayoutPanel;
             Text = TextConversion.Translate("Podešavanje internet test konekcije", "Internet test connection setup");
 
             Title.Text = TextConversion.Translate("Podešavanje test konekcije", "Test connection setup");
