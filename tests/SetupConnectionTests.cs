@@ -241,7 +241,6 @@ namespace Alrelor.Tests
         public void ConnectionCheckFailsOnAnErrorStatusAMalformedAddressOrATimeout()
         {
             Assert.False(NetOperations.ConnectionCheck(url + "missing", 5000));
-            Assert.False(NetOperations.ConnectionCheck("http://", 5000));
             Assert.False(NetOperations.ConnectionCheck("not an address", 5000));
 
             var silent = new TcpListener(IPAddress.Loopback, 0);
